@@ -24,7 +24,7 @@ public static class Program
     {
         scene = index;
         GameObject.all.Clear();
-        Input.keys = new HashSet<KeyCode>();
+        Input.keys.Clear();
         if (index == 0)
         {
             ButonsScripts buttons = new GameObject().AddComponent<ButonsScripts>();
@@ -56,7 +56,7 @@ public static class Program
             steps.footStepClips = new[] { new AudioClip(), new AudioClip() };
             steps.footStepTheshold = 1;
             steps.footStepRate = 0.5f;
-            // twenty exhibits in a ring of radius 6 around the player, exhibit i at a yaw of 18 * i degrees
+            // exhibit i stands 6 away at a yaw of 18 * i degrees
             for (int i = 0; i < 20; i++)
             {
                 panels[i] = new GameObject();
@@ -74,29 +74,26 @@ public static class Program
     {
         Time.deltaTime = 0.02f;
         Time.time += Time.deltaTime;
+        string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
         Input.lastKeys = Input.keys;
         Input.keys = new HashSet<KeyCode>();
-        Input.rightButton = false;
+        Input.rightButton = words.Contains("Mouse1");
         Input.mouseX = Input.mouseY = 0;
-        foreach (string word in line.Split(' ', StringSplitOptions.RemoveEmptyEntries))
+        foreach (string word in words)
         {
             if (Enum.TryParse(word, out KeyCode key))
             {
                 Input.keys.Add(key);
             }
-            else if (word == "Mouse1")
-            {
-                Input.rightButton = true;
-            }
             else if (word.StartsWith("MouseX="))
             {
-                Input.mouseX = float.Parse(word.Substring(7));
+                Input.mouseX = float.Parse(word[7..]);
             }
             else if (word.StartsWith("MouseY="))
             {
-                Input.mouseY = float.Parse(word.Substring(7));
+                Input.mouseY = float.Parse(word[7..]);
             }
-            else
+            else if (word != "Mouse1")
             {
                 Send(word);
             }
@@ -110,14 +107,14 @@ public static class Program
         }
         if (scene == 0)
         {
-            return menu.activeSelf ? "main menu" : "how to play";
+            return $"menu {menu.activeSelf} how-to {how.activeSelf}";
         }
         Vector3 position = player.transform.position;
         Transform view = cam.activeSelf ? cam.transform : cam2.transform;
         return $"at {position.x:0.00} {position.z:0.00} facing {player.transform.eulerAngles.y:0.#} pitch {view.localEulerAngles.x:0.#}"
             + $" camera {(cam.activeSelf ? "cam" : "cam2")} walking {player.GetComponent<Animator>().GetBool("IsWalking")}"
             + $" footsteps {player.GetComponent<FootSteps>().audioSource.oneShotCount} pause {pause.activeSelf} how-to {how2.activeSelf}"
-            + $" cursor {Cursor.lockState} panels [{string.Join(" ", Enumerable.Range(0, 20).Where(i => panels[i].activeSelf))}]";
+            + $" cursor {Cursor.lockState} {(Cursor.visible ? "visible" : "hidden")} panels [{string.Join(" ", Enumerable.Range(0, 20).Where(i => panels[i].activeSelf))}]";
     }
 
     static void Send(string methodName)
