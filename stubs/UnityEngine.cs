@@ -17,7 +17,7 @@ public struct Vector3
     public Vector3(float x, float y, float z) => (this.x, this.y, this.z) = (x, y, z);
 
     public static Vector3 up => new Vector3(0, 1, 0);
-    public float magnitude => (float)Math.Sqrt(x * x + y * y + z * z);
+    public float magnitude => MathF.Sqrt(x * x + y * y + z * z);
 
     public void Normalize()
     {
@@ -84,9 +84,9 @@ public class MonoBehaviour : Component
 public class Transform : Component
 {
     public Vector3 position, eulerAngles, localEulerAngles;
-    float yaw => eulerAngles.y * (float)Math.PI / 180;
-    public Vector3 forward => new Vector3((float)Math.Sin(yaw), 0, (float)Math.Cos(yaw));
-    public Vector3 right => new Vector3((float)Math.Cos(yaw), 0, -(float)Math.Sin(yaw));
+    float yaw => eulerAngles.y * MathF.PI / 180;
+    public Vector3 forward => new Vector3(MathF.Sin(yaw), 0, MathF.Cos(yaw));
+    public Vector3 right => new Vector3(MathF.Cos(yaw), 0, -MathF.Sin(yaw));
 }
 
 public class CharacterController : Component
@@ -121,7 +121,7 @@ public static class Physics
             Vector3 toCentre = each.transform.position + origin * -1;
             float along = toCentre.x * direction.x + toCentre.y * direction.y + toCentre.z * direction.z;
             // a ball of radius 0.5; the root is NaN where the ray passes it by
-            float distance = along - (float)Math.Sqrt(0.25f - toCentre.magnitude * toCentre.magnitude + along * along);
+            float distance = along - MathF.Sqrt(0.25f - toCentre.magnitude * toCentre.magnitude + along * along);
             if (collider != null && each.activeSelf && distance >= 0 && distance <= maxDistance)
             {
                 maxDistance = distance;
