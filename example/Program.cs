@@ -57,7 +57,7 @@ public static class Program
             steps.footStepTheshold = 1;
             steps.footStepRate = 0.5f;
             // exhibit i stands 6 away at a yaw of 18 * i degrees
-            for (int i = 0; i < 20; i++)
+            for (int i = 0; i < panels.Length; i++)
             {
                 panels[i] = new GameObject();
                 panels[i].SetActive(false);
@@ -114,7 +114,7 @@ public static class Program
         return $"at {position.x:0.00} {position.z:0.00} facing {player.transform.eulerAngles.y:0.#} pitch {view.localEulerAngles.x:0.#}"
             + $" camera {(cam.activeSelf ? "cam" : "cam2")} walking {player.GetComponent<Animator>().GetBool("IsWalking")}"
             + $" footsteps {player.GetComponent<FootSteps>().audioSource.oneShotCount} pause {pause.activeSelf} how-to {how2.activeSelf}"
-            + $" cursor {Cursor.lockState} {(Cursor.visible ? "visible" : "hidden")} panels [{string.Join(" ", Enumerable.Range(0, 20).Where(i => panels[i].activeSelf))}]";
+            + $" cursor {Cursor.lockState} {(Cursor.visible ? "visible" : "hidden")} panels [{string.Join(" ", Enumerable.Range(0, panels.Length).Where(i => panels[i].activeSelf))}]";
     }
 
     static void Send(string methodName)

@@ -84,7 +84,7 @@ public class GameTests
     {
         // exhibit i is tagged i + 1, but the third is tagged 33
         int[] panelOfExhibit = { 0, 1, 2, 3, 19, 18, 17, 16, 15, 14, 13, 12, 11, 10, 9, 8, 4, 5, 6, 7 };
-        for (int i = 0; i < 20; i++)
+        for (int i = 0; i < panelOfExhibit.Length; i++)
         {
             Program.Load(1);
             Program.Frame($"MouseX={9 * i}");
